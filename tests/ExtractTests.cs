@@ -10,9 +10,8 @@ namespace Outlook_Phone_Extractor.Tests
         private static string[] Extract(string mail, bool duplicates = false, bool htmlTags = false, bool anyNumber = false)
         {
             Ui.Mailbox("mail.html", mail);
-            using (MainForm form = Ui.ShowMainForm(duplicates, htmlTags, anyNumber))
+            using (MainForm form = Ui.ExtractInMainForm(duplicates, htmlTags, anyNumber))
             {
-                Ui.Find<Button>(form, "Extract").PerformClick();
                 return Ui.Listed(form).Select(row => row.Substring(row.IndexOf(' ') + 1)).ToArray();
             }
         }
@@ -23,9 +22,9 @@ namespace Outlook_Phone_Extractor.Tests
             Ui.Mailbox("Inbox/1.txt", "Call +1 (555) 123-4567 today, or 555.123.4567 after 2024.",
                 "Inbox/Old/2.txt", "Fax: 0201 555-9999.",
                 "News/3.html", "<p>Office: <b>9876543210</b></p>");
-            using (MainForm form = Ui.ShowMainForm())
+            using (MainForm form = Ui.ExtractInMainForm())
             {
-                Ui.Find<Button>(form, "Extract").PerformClick();
+                // A second extraction replaces what the first listed.
                 Ui.Find<Button>(form, "Extract").PerformClick();
 
                 Assert.Equal(new[] { "1 +1 (555) 123-4567", "2 555.123.4567", "3 0201 555-9999", "4 9876543210" },
@@ -78,9 +77,8 @@ namespace Outlook_Phone_Extractor.Tests
         public void OutlookNotReachableSaysSoAndLeavesTheListEmpty()
         {
             Ui.Mailbox("1.txt", "555-1234567");
-            using (MainForm form = Ui.ShowMainForm())
+            using (MainForm form = Ui.ExtractInMainForm())
             {
-                Ui.Find<Button>(form, "Extract").PerformClick();
                 Environment.SetEnvironmentVariable("OUTLOOK_MAILBOX", null);
 
                 Ui.Run(() => Ui.Find<Button>(form, "Extract").PerformClick(), () => Ui.Click("Outlook Not Found", "OK"));

@@ -10,9 +10,8 @@ namespace Outlook_Phone_Extractor.Tests
         private static void SaveFromMainForm(params System.Func<bool>[] steps)
         {
             Ui.Mailbox("1.txt", "555-1234567 and 555.765.4321");
-            using (MainForm form = Ui.ShowMainForm())
+            using (MainForm form = Ui.ExtractInMainForm())
             {
-                Ui.Find<Button>(form, "Extract").PerformClick();
                 Ui.Run(() => Ui.Find<Button>(form, "Save").PerformClick(), steps);
             }
         }

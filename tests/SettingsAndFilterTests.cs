@@ -11,9 +11,8 @@ namespace Outlook_Phone_Extractor.Tests
         {
             Ui.SettingsKey(emptied: true).Close();
             Ui.Mailbox("1.txt", "555-1234567 and 555-1234567");
-            using (MainForm form = Ui.ShowMainForm())
+            using (MainForm form = Ui.ExtractInMainForm())
             {
-                Ui.Find<Button>(form, "Extract").PerformClick();
                 Ui.Run(() => Ui.Find<Button>(form, "Settings").PerformClick(),
                     () =>
                     {
@@ -47,9 +46,7 @@ namespace Outlook_Phone_Extractor.Tests
         private static MainForm ExtractSeveral()
         {
             Ui.Mailbox("1.txt", "+1 555-1234567, 555.765.4321, 0201 5559999, 98765432");
-            MainForm form = Ui.ShowMainForm();
-            Ui.Find<Button>(form, "Extract").PerformClick();
-            return form;
+            return Ui.ExtractInMainForm();
         }
 
         private static string[] Filter(MainForm form, int option, string text)

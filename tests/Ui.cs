@@ -102,8 +102,8 @@ namespace Outlook_Phone_Extractor.Tests
             Environment.SetEnvironmentVariable("OUTLOOK_MAILBOX", root);
         }
 
-        /// <summary>Opens MainForm with the options given and no extraction on opening.</summary>
-        internal static MainForm ShowMainForm(bool duplicates = false, bool htmlTags = false, bool anyNumber = false)
+        /// <summary>Opens MainForm with the options given, no extraction on opening, and clicks "Extract".</summary>
+        internal static MainForm ExtractInMainForm(bool duplicates = false, bool htmlTags = false, bool anyNumber = false)
         {
             GlobalVariables.AutoExtract = false;
             GlobalVariables.SearchDuplicates = duplicates;
@@ -111,6 +111,7 @@ namespace Outlook_Phone_Extractor.Tests
             GlobalVariables.SearchAnyNumber = anyNumber;
             MainForm form = new MainForm();
             form.Show();
+            Find<Button>(form, "Extract").PerformClick();
             return form;
         }
     }
