@@ -55,6 +55,8 @@ namespace Outlook_Phone_Extractor
                         MessageBox.Show(ex.ToString(), "Error-102",
                             MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }   
+                    // Keeps the mutex alive, and so held, until the program ends.
+                    GC.KeepAlive(mutex);
                 }
             }
             else

@@ -53,6 +53,8 @@ namespace Outlook_Phone_Extractor
                     // the form stays open.
                     filedialog.ShowDialog();
                     path = filedialog.FileName;
+                    FileStream fstrm = null;
+                    StreamWriter strWriter = null;
 
                     try
                     {
@@ -63,9 +65,6 @@ namespace Outlook_Phone_Extractor
 
                         if (path != "")
                         {
-                            FileStream fstrm;
-                            StreamWriter strWriter;
-
                             if (csvRadioButton.Checked)//writing csv comma seprated file
                             {
                                 fstrm = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write);
@@ -137,8 +136,15 @@ namespace Outlook_Phone_Extractor
                     finally
                     {
                         // The dialog is disposed after this one attempt, and the loop breaks right
-                        // after it.
+                        // after it. A write that failed midway left the file open; closing it here
+                        // releases the file, even if its last flush fails again.
                         filedialog.Dispose();
+                        try
+                        {
+                            if (strWriter != null) strWriter.Close();
+                            else if (fstrm != null) fstrm.Close();
+                        }
+                        catch { }
                     }
                 }
                 break;

@@ -80,6 +80,7 @@ namespace Outlook_Phone_Extractor
                 key.SetValue("htmltagsearch", GlobalVariables.HTMLTagsSearch);
                 key.SetValue("searchdups", GlobalVariables.SearchDuplicates);
                 key.SetValue("anynumber", GlobalVariables.SearchAnyNumber);
+                GlobalVariables.SearchAgainApply = true;
             }
             catch
             {
@@ -90,7 +91,6 @@ namespace Outlook_Phone_Extractor
             {
                 hkcu.Close();
                 if (key != null) key.Close();
-                GlobalVariables.SearchAgainApply = true;
                 Close();
             }
         }
