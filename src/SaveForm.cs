@@ -53,7 +53,6 @@ namespace Outlook_Phone_Extractor
                     // the form stays open.
                     filedialog.ShowDialog();
                     path = filedialog.FileName;
-                    FileStream fstrm = null;
                     StreamWriter strWriter = null;
 
                     try
@@ -65,6 +64,8 @@ namespace Outlook_Phone_Extractor
 
                         if (path != "")
                         {
+                            FileStream fstrm;
+
                             if (csvRadioButton.Checked)//writing csv comma seprated file
                             {
                                 fstrm = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write);
@@ -139,11 +140,7 @@ namespace Outlook_Phone_Extractor
                         // after it. A write that failed midway left the file open; closing it here
                         // releases the file, even if its last flush fails again.
                         filedialog.Dispose();
-                        try
-                        {
-                            if (strWriter != null) strWriter.Close();
-                            else if (fstrm != null) fstrm.Close();
-                        }
+                        try { if (strWriter != null) strWriter.Close(); }
                         catch { }
                     }
                 }
