@@ -37,11 +37,9 @@ namespace Outlook_Phone_Extractor
                         sp.Show(); sp.Update();
                         if (GlobalClass.UpdateRegistry() )
                         {
-                            Form form = null;
                             // Keeps the splash visible for two seconds before the main form opens.
                             System.Threading.Thread.Sleep(2000); sp.Close();
-                            form = new MainForm();
-                            form.Show();
+                            new MainForm().Show();
                             // The loop runs without a main form, so closing MainForm alone does
                             // not end it; Application.Exit has to be called.
                             Application.Run();
@@ -65,9 +63,7 @@ namespace Outlook_Phone_Extractor
                 // it exits silently.
                 if( GlobalClass.UpdateRegistry())
                 {
-                    Form form = null;                
-                    form = new MainForm();
-                    form.Show();
+                    new MainForm().Show();
                     Application.Run();
                 }
             }
